@@ -1,0 +1,9 @@
+/// <summary>
+/// Both covers either side.
+/// </summary>
+public enum Direction
+{
+	Left,
+	Right,
+	Both
+}

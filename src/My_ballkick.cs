@@ -1,0 +1,76 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class My_ballkick : MonoBehaviour 
+{
+	public Transform football, Position;
+   public Vector3 oldPos;
+  public static float factor;
+   public Vector3 playerStart_position;
+  public GameObject player;
+  public static bool kick;
+  public Vector3 V;
+	static My_ballkick _instance;
+
+	public static My_ballkick Instance ()
+	{
+		if (_instance == null)
+			{
+				_instance = new My_ballkick ();
+			}
+		return _instance;
+	}
+
+	void Start () 
+	{
+		playerStart_position = player.transform.localPosition;
+		resetBall ();
+		factor = 0.1f;
+	}
+	public void resetBall()
+	{
+		StartCoroutine (setball ());
+	}
+
+	IEnumerator setball()
+	{
+		yield return new WaitForSeconds (0.005f);
+		  transform.position=football.transform.position;
+	}
+	public void Myreset()
+	{
+		  Application.LoadLevel(Application.loadedLevelName);
+		   kick = false;
+		   factor = 0.1f;
+	}
+	void Update () 
+	{
+	    if(kick)
+		{
+		   transform.Rotate(V);
+			if(factor<1)
+		    {
+			  factor+=0.0067f;
+			}
+			else
+			{
+			}
+			GameObject camMng=  GameObject.Find("CameraManager");
+			camMng.GetComponent<CameraManager> ().MoveCameraWhenShoot ();
+
+    		float T = Mathf.Lerp(this.transform.eulerAngles.x, football.eulerAngles.x, 1.001f);
+			 float Z = Mathf.Lerp(this.transform.eulerAngles.y, football.eulerAngles.y, 1.001f);
+			 float Y = Mathf.Lerp(transform.eulerAngles.z, football.eulerAngles.z, 1.001f);
+			transform.eulerAngles = new Vector3(T, Z, Y);
+
+		 oldPos =transform.position;
+         Vector3 newPosition = new Vector3(football.position.x, football.position.y, football.position.z);
+         float t = Mathf.Lerp(oldPos.x, newPosition.x, factor);
+		 float t2 = Mathf.Lerp(oldPos.y, newPosition.y,factor);
+		 float t3 = Mathf.Lerp(oldPos.z, newPosition.z, factor);
+         transform.position = new Vector3(t, t2, t3);
+		}
+
+	}
+}

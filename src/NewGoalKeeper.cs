@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class NewGoalKeeper : MonoBehaviour {
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}

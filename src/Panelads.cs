@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class Panelads : MonoBehaviour {
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+	
+	}
+}
