@@ -12,15 +12,15 @@ public class MoveCamera : MonoBehaviour {
 	private bool isZooming;		// Is the camera zooming?
 
 	/// <summary>
-	/// Toggles follow mode; MyCamera must be on this GameObject.
+	/// Toggles follow mode; my_camera_follow must be on this GameObject.
 	/// </summary>
 	public void enableFollow()
 	{
-		this.gameObject.GetComponent<MyCamera>().enabled=true;
+		this.gameObject.GetComponent<my_camera_follow>().enabled=true;
 	}
 	public void DisableFollow()
 	{
-		this.gameObject.GetComponent<MyCamera>().enabled=false;
+		this.gameObject.GetComponent<my_camera_follow>().enabled=false;
 	}
 	// Update is called once per frame
 	void Update () 

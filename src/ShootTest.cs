@@ -11,7 +11,7 @@ public class ShootTest : MonoBehaviour
 
 	public Ball Ball;
 
-	public GoalKeeperr goalKeeper;
+	public GoalKeeper goalKeeper;
 
 	public Vector3 offset;
 

@@ -13,10 +13,8 @@ public class Shop : MonoBehaviour
 	void Start()
 	{
       CheckMYstatus();
-      PlayerPrefs.SetInt("TotalCOins",0);
       NewTexture = gameObject.GetComponent<Renderer>()
 			.material.mainTexture; 
-            PlayerPrefs.SetInt(gameObject.name, 0);
 	}
 
     void OnEnable()

@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// The keeper's dive: CalculateJump takes where the ball is, and the keeper moves toward that point
+/// across the goal over the next frames.
+/// </summary>
+public class GoalKeeper : MonoBehaviour {
+
+	public Transform ball;
+	public Vector3 initial_Position;
+	public float jumpSpeed = 8;
+	public bool jumping;
+	Vector3 jumpTarget;
+
+	void Start () {
+		initial_Position = transform.position;
+	}
+
+	public void CalculateJump()
+	{
+		jumpTarget = new Vector3(ball.position.x, Mathf.Max(ball.position.y, initial_Position.y), transform.position.z);
+		jumping = true;
+	}
+
+	void Update () {
+		if (jumping) {
+			transform.position = Vector3.MoveTowards(transform.position, jumpTarget, jumpSpeed * Time.deltaTime);
+			jumping = transform.position != jumpTarget;
+		}
+	}
+}
