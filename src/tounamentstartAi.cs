@@ -143,8 +143,8 @@ public class tounamentstartAi : MonoBehaviour
 		}
 		// Saves the drawn opponent under this object's key.
 		PlayerPrefs.SetString(this.localOrVisiting_PlayerSetting, this.shieldSprites[mainmenuscript.tournamentAi]);
-		// Colours follow the inspector's index, not tournamentAi.
-		this.SetTeamColors(this.shieldSprites[this.index], this.meshPlayer);
+		// Colours follow the drawn opponent, like the shield.
+		this.SetTeamColors(this.shieldSprites[mainmenuscript.tournamentAi], this.meshPlayer);
 	}
 
 	/// <summary>

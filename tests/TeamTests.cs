@@ -79,9 +79,10 @@ public class TeamTests : GameTest
 		Assert.InRange(mainmenuscript.tournamentAi, 1, 4);
 		Assert.Equal(Teams[mainmenuscript.tournamentAi], PlayerPrefs.GetString("Visit"));
 		mainmenuscript.tournamentAi = 0;
-		Make<tounamentstartAi>(m => Kit(m, "Visit"));
+		tounamentstartAi again = Make<tounamentstartAi>(m => { Kit(m, "Visit"); m.index = 5; });
 		Runner.Step();
 		Assert.Equal("Argentina", PlayerPrefs.GetString("Visit"));
+		Assert.Equal(new Color(117 / 255f, 170 / 255f, 219 / 255f), again.meshPlayer.materials[0].GetColor("_Color"));
 
 		Runner.Open("Football_Match");
 		SelectTeamManager.myIndex = 1;
