@@ -11,7 +11,7 @@ public class border_Movement : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
+		StartCoroutine(moveMaterial());
 	}
 
 	IEnumerator moveMaterial()

@@ -12,6 +12,7 @@ namespace UnityEngine
 		internal bool destroyed;
 		string objectName;
 		public virtual string name { get => objectName; set => objectName = value; }
+		public override string ToString() => name + " (" + GetType().FullName + ")";
 
 		static bool Alive(Object o) => !ReferenceEquals(o, null) && !o.destroyed;
 		public static bool operator ==(Object a, Object b) => Alive(a) ? Alive(b) && ReferenceEquals(a, b) : !Alive(b);
