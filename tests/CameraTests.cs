@@ -115,4 +115,20 @@ public class CameraTests : GameTest
 		Assert.Same(mate, loose.owner);
 		Assert.Equal(new Vector3(-25, 0, 0), hit.GetComponent<Rigidbody>().velocity);
 	}
+
+	[Fact]
+	public void ShootButtonIgnoresMovedOrOutsideTouchesAndTeamOneKeepsItsBall()
+	{
+		GameObject mate = Obj("Mate");
+		mate.tag = "PlayerTeam1";
+		Ball ball = Make<Ball>(b => { b.owner = mate; b.gameObject.AddComponent<Rigidbody>(); });
+		Make<Shoott>(s => { s.Ball = ball; s.gameObject.AddComponent<GUITexture>().pixelInset = new Rect(100, 100, 100, 100); });
+		Runner.Touches(new Touch { position = new Vector2(150, 150), phase = TouchPhase.Moved }, new Touch { position = new Vector2(500, 500), phase = TouchPhase.Ended });
+		Runner.Step(2);
+		Assert.False(ball.pressiPhoneShootButton || ball.pressiPhoneShootButtonEnded);
+		Box("Pass", new Vector3(0, 0, -20), trigger: true).AddComponent<mypas>().ball = ball.gameObject;
+		Box("Other", new Vector3(0, 0, -20), body: true, tag: "PlayerTeam1");
+		Runner.Step();
+		Assert.Same(mate, ball.owner);
+	}
 }

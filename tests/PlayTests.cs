@@ -147,7 +147,7 @@ public class PlayTests : GameTest
 	}
 
 	[Fact]
-	public void J14_LevelsAboveTenReuseARandomLayout()
+	public void J14_LevelsAboveTenReuseARandomLayoutKeptWhileKicksAreCounted()
 	{
 		GameObject[] levels = new GameObject[11];
 		Runner.SceneBuilder = _ =>
@@ -158,6 +158,10 @@ public class PlayTests : GameTest
 		Make<Level_manager>(m => m.loading = Obj()).setlevel(12);
 		Runner.Step(2);
 		Assert.False(levels[0].activeSelf);
-		Assert.Single(levels, l => l.activeSelf);
+		GameObject shown = Assert.Single(levels, l => l.activeSelf);
+		SimpleMatchLogic._count = 1;
+		Application.LoadLevel("soccer hurdles");
+		Runner.Step(2);
+		Assert.Equal(shown.name, Assert.Single(levels, l => l.activeSelf).name);
 	}
 }

@@ -1,5 +1,7 @@
 using System.Reflection;
+using admob;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.Events;
 using UnityEngine.Purchasing;
 using UnityEngine.UI;
@@ -62,6 +64,11 @@ public class ShopTests : GameTest
 		Assert.Equal(0, PlayerPrefs.GetInt("ADSUNLOCK"));
 		Assert.False(paid);
 		UnityPurchasing.ApproveNextPurchase();
+		purchaser.BuyProduct("coins", success);
+		Assert.True(paid);
+		Assert.Equal(0, PlayerPrefs.GetInt("ADSUNLOCK"));
+		paid = false;
+		UnityPurchasing.ApproveNextPurchase();
 		button.Buy();
 		Assert.Equal(1, PlayerPrefs.GetInt("ADSUNLOCK"));
 		Assert.True(paid);
@@ -99,5 +106,31 @@ public class ShopTests : GameTest
 		pause.loadScene("MainMenu");
 		Runner.Step();
 		Assert.Equal("MainMenu", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void PauseAdTriesUnityAdsThenAdMobThenHeyzapAndNoneOnceAdsAreBought()
+	{
+		PauseScript pause = Make<PauseScript>(p => p.pausemenu = Obj("panel", false));
+		Runner.Step();
+		void Break()
+		{
+			pause.pause();
+			Runner.Run(1.1f);
+			pause.pause();
+		}
+		Break();
+		Assert.True(Logged("heyzap show"));
+		Admob.Instance().loadInterstitial();
+		Break();
+		Assert.True(Logged("admob showInterstitial"));
+		Assert.True(Admob.Instance().isInterstitialReady());
+		Advertisement.Initialize("id");
+		Break();
+		Assert.True(Logged("unityads show"));
+		PlayerPrefs.SetInt("ADSUNLOCK", 1);
+		Runner.Log.Clear();
+		Break();
+		Assert.Empty(Runner.Log);
 	}
 }

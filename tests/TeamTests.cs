@@ -108,4 +108,16 @@ public class TeamTests : GameTest
 		Make<buttonmanager1>().loadscene("Football_Match");
 		Assert.Equal(2, SelectTeamManager.myIndex);
 	}
+
+	[Fact]
+	public void OutsideFriendlyBothSidesMayHoldTheSameTeam()
+	{
+		PlayerPrefs.SetString("KindCompetition", "Tournament");
+		PlayerPrefs.SetString("Visit", "Argentina");
+		SelectTeamManager local = Manager("Local", 5);
+		local.otherManager = Make<SelectTeamManager>(m => m.localOrVisiting_PlayerSetting = "Visit", active: false);
+		Runner.Step();
+		local.Up();
+		Assert.Equal("Argentina", PlayerPrefs.GetString("Local"));
+	}
 }
