@@ -19,13 +19,20 @@ public class TeamTests : GameTest
 
 	static SelectTeamManager Manager(string side, int index) => Make<SelectTeamManager>(m => { Kit(m, side); m.index = index; });
 
-	[Fact]
-	public void J6_TeamSelectionWrapsSkipsTheOtherSideAndDressesThePlayer()
+	/// <summary>The local side on Italy, the visitor saved as Argentina.</summary>
+	static SelectTeamManager ItalyFacingArgentina(string kind)
 	{
-		PlayerPrefs.SetString("KindCompetition", "Friendly");
+		PlayerPrefs.SetString("KindCompetition", kind);
 		PlayerPrefs.SetString("Visit", "Argentina");
 		SelectTeamManager local = Manager("Local", 5);
 		local.otherManager = Make<SelectTeamManager>(m => m.localOrVisiting_PlayerSetting = "Visit", active: false);
+		return local;
+	}
+
+	[Fact]
+	public void J6_TeamSelectionWrapsSkipsTheOtherSideAndDressesThePlayer()
+	{
+		SelectTeamManager local = ItalyFacingArgentina("Friendly");
 		GameObject panel = Obj("panel");
 		panel.transform.localScale = Vector3.zero;
 		OnClickUp up = Make<OnClickUp>(o => { o.selectTeamManager = local; o.rawimage = panel; });
@@ -112,10 +119,7 @@ public class TeamTests : GameTest
 	[Fact]
 	public void OutsideFriendlyBothSidesMayHoldTheSameTeam()
 	{
-		PlayerPrefs.SetString("KindCompetition", "Tournament");
-		PlayerPrefs.SetString("Visit", "Argentina");
-		SelectTeamManager local = Manager("Local", 5);
-		local.otherManager = Make<SelectTeamManager>(m => m.localOrVisiting_PlayerSetting = "Visit", active: false);
+		SelectTeamManager local = ItalyFacingArgentina("Tournament");
 		Runner.Step();
 		local.Up();
 		Assert.Equal("Argentina", PlayerPrefs.GetString("Local"));
