@@ -9,8 +9,7 @@ namespace admob
 	public class AdSize
 	{
 		public static readonly AdSize Banner = new AdSize(320, 50);
-		public readonly int width, height;
-		public AdSize(int width, int height) { this.width = width; this.height = height; }
+		public AdSize(int width, int height) { }
 	}
 
 	public static class AdPosition

@@ -60,7 +60,6 @@ namespace UnityEngine.Purchasing
 	{
 		public string id { get; internal set; }
 		public string storeSpecificId { get; internal set; }
-		public ProductType type { get; internal set; }
 	}
 
 	public class Product
@@ -72,7 +71,6 @@ namespace UnityEngine.Purchasing
 	public class ProductCollection
 	{
 		internal readonly List<Product> list = new List<Product>();
-		public Product[] all => list.ToArray();
 		public Product WithID(string id) => list.FirstOrDefault(p => p.definition.id == id);
 	}
 
@@ -88,7 +86,7 @@ namespace UnityEngine.Purchasing
 
 		public ConfigurationBuilder AddProduct(string id, ProductType type, IDs storeIDs = null)
 		{
-			products.list.Add(new Product { definition = new ProductDefinition { id = id, storeSpecificId = id, type = type } });
+			products.list.Add(new Product { definition = new ProductDefinition { id = id, storeSpecificId = id } });
 			return this;
 		}
 	}

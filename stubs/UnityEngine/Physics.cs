@@ -25,7 +25,6 @@ namespace UnityEngine
 		Vector3 v;
 		bool sleeping;
 		public bool isKinematic;
-		public bool useGravity = true;
 		public float mass = 1;
 		public RigidbodyConstraints constraints;
 		public Vector3 angularVelocity;
@@ -43,7 +42,7 @@ namespace UnityEngine
 		internal void Move()
 		{
 			if (isKinematic || sleeping) return;
-			if (useGravity) v += Physics.gravity * Time.deltaTime;
+			v += Physics.gravity * Time.deltaTime;
 			transform.position += v * Time.deltaTime;
 		}
 	}
@@ -64,8 +63,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public float distance;
-		public Vector3 point;
 	}
 
 	public static class Physics
@@ -122,7 +119,7 @@ namespace UnityEngine
 				}
 				if (inside || near > far || near > best) continue;
 				best = near;
-				hit = new RaycastHit { collider = c, distance = near, point = ray.origin + ray.direction * near };
+				hit = new RaycastHit { collider = c };
 			}
 			return hit.collider != null;
 		}
