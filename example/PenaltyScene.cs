@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// </summary>
 public class PenaltyScene
 {
-	public GameObject ball, aim, kicker, keeper, aiKicker, aiBall, alertCube, goal;
+	public GameObject ball, aim, kicker, keeper, aiKicker, aiBall;
 	public Enable_2ndcam secondTurn;
 	public Text score;
 
@@ -52,7 +52,7 @@ public class PenaltyScene
 		Add<AudioSource>(sound);
 		Add<SoundManager>(sound, m => m.clips = clips);
 
-		goal = Box("Goal", new Vector3(0, 1.22f, 11.6f), new Vector3(7.32f, 2.44f, 1), true);
+		GameObject goal = Box("Goal", new Vector3(0, 1.22f, 11.6f), new Vector3(7.32f, 2.44f, 1), true);
 		Add<CoreGame>(goal);
 		GameObject goalMouth = Make("GoalMouth", new Vector3(0, 0, 11));
 
@@ -66,7 +66,7 @@ public class PenaltyScene
 		Add<MyKeeperJump>(keeper, k => { k.target = ball.transform; k.rate = 0.05f; });
 		Add<GoalKeeper>(keeper, k => k.ball = ball.transform);
 		Add<GoalKeeperRootMotion>(keeper);
-		alertCube = Box("alertCube", new Vector3(0, 1.5f, 8), new Vector3(10, 3, 0.5f), true);
+		GameObject alertCube = Box("alertCube", new Vector3(0, 1.5f, 8), new Vector3(10, 3, 0.5f), true);
 		Add<AlertCube>(alertCube, a => a.playerkeeper = keeper);
 
 		GameObject firstPlayers = Make("FirstPlayers", Vector3.zero);

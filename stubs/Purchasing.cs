@@ -48,12 +48,11 @@ namespace UnityEngine.Purchasing
 	public static class AppleAppStore { public const string Name = "AppleAppStore"; }
 	public static class GooglePlay { public const string Name = "GooglePlay"; }
 
-	/// <summary>Store-specific ids of a product.</summary>
+	/// <summary>Store-specific ids of a product; the stand-in store sells under the general id.</summary>
 	public class IDs : IEnumerable
 	{
-		readonly Dictionary<string, string> ids = new Dictionary<string, string>();
-		public void Add(string id, params string[] stores) { foreach (string s in stores) ids[s] = id; }
-		public IEnumerator GetEnumerator() => ids.GetEnumerator();
+		public void Add(string id, params string[] stores) { }
+		public IEnumerator GetEnumerator() { yield break; }
 	}
 
 	public class ProductDefinition

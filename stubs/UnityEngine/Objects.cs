@@ -23,15 +23,16 @@ namespace UnityEngine
 		public static void DestroyImmediate(Object obj) { if (obj) Runner.Kill(obj); }
 		public static void DontDestroyOnLoad(Object obj) => ((obj as Component)?.gameObject ?? (GameObject)obj).kept = true;
 
+		/// <summary>Clones a GameObject with copies of its components.</summary>
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
-			GameObject source = original as GameObject ?? (original as Component).gameObject;
+			GameObject source = (GameObject)(Object)original;
 			GameObject copy = new GameObject(source.name + "(Clone)") { tag = source.tag };
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
 			foreach (Component c in source.components.Skip(1))
 				copy.Attach((Component)c.MemberwiseClone());
-			return original is GameObject ? copy as T : copy.components[source.components.IndexOf((Component)(object)original)] as T;
+			return (T)(Object)copy;
 		}
 
 		public static Object FindObjectOfType(Type type) =>
