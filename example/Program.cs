@@ -23,6 +23,6 @@ Console.WriteLine("The AI's turn: keeper root motion " + scene.keeper.GetCompone
 Console.WriteLine("The AI kicker's run-up: " + (scene.aiKicker.GetComponent<Animation>().IsPlaying("Aikick") ? "Aikick playing" : "waiting") + "; its animation strikes the ball.");
 scene.aiKicker.GetComponent<Panelty_kick>().Aikick();
 Runner.Run(0.5f);
-Console.WriteLine("The AI's ball went to " + scene.aiBall.transform.position + " (kicks taken by the AI: " + SimpleMatchLogic._count + ").");
+Console.WriteLine("The AI's ball went to " + scene.aiBall.transform.position + " (kicks taken: " + SimpleMatchLogic._count + ").");
 Console.WriteLine("Sounds played: " + string.Join(", ", Runner.Log.Where(l => l.StartsWith("sound ")).Select(l => l.Substring(6))));
 Console.WriteLine("Score as ScoreHUD shows it: " + scene.score.text);

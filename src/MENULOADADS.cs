@@ -18,6 +18,7 @@ public class MENULOADADS : MonoBehaviour
 	{
 		if (Admob.Instance().isInterstitialReady())
 		{
+		Admob.Instance().showInterstitial();
 		}
 	}
 	// Update is called once per frame

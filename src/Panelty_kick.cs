@@ -13,6 +13,7 @@ public class Panelty_kick : MonoBehaviour
 	public void Mykick()
 	{
 		My_ballkick.kick = true;
+		SimpleMatchLogic._count++;
 		SoundManager.share.playSoundSFX(SOUND_NAME.Shoot);
 		Trail.SetActive(true);
 		 pause.SetActive(false);

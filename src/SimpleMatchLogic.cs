@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Match state shared across scenes: the goals of each side and the AI kicks taken.
+/// Match state shared across scenes: the goals of each side and the kicks taken, the player's and the AI's.
 /// </summary>
 public class SimpleMatchLogic : MonoBehaviour {
 

@@ -30,7 +30,7 @@ public class mypas : MonoBehaviour {
 			{
 				// Ball ownership passes to the touching team-1 player only when the current owner
 				// is not already on team 1.
-				if(ball.GetComponent<Ball>().owner.gameObject!=null)
+				if(ball.GetComponent<Ball>().owner!=null)
 				{
 					if(ball.GetComponent<Ball>().owner.gameObject.tag!="PlayerTeam1")
 					if (other.gameObject != null) {
@@ -42,6 +42,7 @@ public class mypas : MonoBehaviour {
 
 			if(ball.GetComponent<Ball>().owner ==null)
 			{
+				ball.GetComponent<Ball>().owner = other.gameObject;
 			}
 				
 		}

@@ -98,7 +98,9 @@ public class CameraTests : GameTest
 		Runner.Step();
 		Assert.True(owned.pressiPhoneShootButton && Pass.firstpass);
 		Runner.Touches(new Touch { position = new Vector2(150, 150), phase = TouchPhase.Ended });
-		Runner.Step(2);
+		Runner.Step();
+		Runner.Touches();
+		Runner.Step();
 		Assert.Null(owned.owner);
 		Assert.Equal(new Vector3(20, 0, 0), owned.GetComponent<Rigidbody>().velocity);
 
@@ -106,6 +108,7 @@ public class CameraTests : GameTest
 		rival.tag = "PlayerTeam2";
 		Ball loose = Make<Ball>(b => b.owner = rival);
 		Box("Pass", new Vector3(0, 0, -20), trigger: true).AddComponent<mypas>().ball = loose.gameObject;
+		Box("Pass", new Vector3(0, 0, -20), trigger: true).AddComponent<mypas>().ball = owned.gameObject;
 		GameObject mate = Box("Mate", new Vector3(0, 0, -20), body: true, tag: "PlayerTeam1");
 		GameObject spring = Box("Spring", new Vector3(0, 0, 20));
 		spring.transform.rotation = Quaternion.Euler(0, 90, 0);
@@ -113,6 +116,8 @@ public class CameraTests : GameTest
 		GameObject hit = Box("Ball", new Vector3(0, 0, 20.5f), body: true, tag: "Ball");
 		Runner.Step();
 		Assert.Same(mate, loose.owner);
+		Assert.Same(mate, owned.owner);
+		Assert.DoesNotContain(Runner.Log, l => l.Contains("Exception"));
 		Assert.Equal(new Vector3(-25, 0, 0), hit.GetComponent<Rigidbody>().velocity);
 	}
 

@@ -51,6 +51,8 @@ public class MatchTests : GameTest
 		Runner.Run(0.5f);
 		Vector3 p = s.aiBall.transform.position;
 		Assert.True(p.z > 11 && System.Math.Abs(p.x) < 3.66f, p.ToString());
+		Runner.Run(1);
+		Assert.InRange(s.keeper.transform.position.x, p.x - 0.3f, p.x + 0.3f);
 	}
 
 	[Fact]

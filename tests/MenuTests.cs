@@ -8,6 +8,8 @@ public class MenuTests : GameTest
 {
 	static void OpenMenu()
 	{
+		Admob.Instance().loadInterstitial();
+		Runner.Log.Clear();
 		Make<mainmenuscript>();
 		Make<MENULOADADS>();
 		Make<mainmenuads>();
@@ -22,6 +24,7 @@ public class MenuTests : GameTest
 		Assert.Equal(1, PlayerPrefs.GetInt("DummyLocal"));
 		Assert.Equal(1, SelectTeamManager.myIndex);
 		Assert.Contains("small", Admob.Instance().banners);
+		Assert.True(Logged("admob showInterstitial"));
 		Runner.Reset();
 		PlayerPrefs.SetInt("ADSUNLOCK", 1);
 		OpenMenu();

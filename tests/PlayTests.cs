@@ -25,6 +25,7 @@ public class PlayTests : GameTest
 
 	static GameObject Keeper(Transform ball)
 	{
+		Second_cam.Secondcam = false;
 		GameObject keeper = Obj("keeper");
 		keeper.transform.position = new Vector3(0, 0, 11);
 		keeper.AddComponent<Animator>();
@@ -150,18 +151,26 @@ public class PlayTests : GameTest
 	public void J14_LevelsAboveTenReuseARandomLayoutKeptWhileKicksAreCounted()
 	{
 		GameObject[] levels = new GameObject[11];
+		Panelty_kick kicker = null;
 		Runner.SceneBuilder = _ =>
 		{
 			for (int i = 0; i < 11; i++) levels[i] = Obj("level" + i, false);
 			Make<Level_manager>(m => m.levels = levels);
+			Sounds();
+			kicker = Make<Panelty_kick>(k => (k.Trail, k.pause, k.intersection, k.goalKeeper) = (Obj(), Obj(), Obj(), Obj()));
+			kicker.goalKeeper.AddComponent<Animator>();
 		};
 		Make<Level_manager>(m => m.loading = Obj()).setlevel(12);
 		Runner.Step(2);
 		Assert.False(levels[0].activeSelf);
 		GameObject shown = Assert.Single(levels, l => l.activeSelf);
-		SimpleMatchLogic._count = 1;
-		Application.LoadLevel("soccer hurdles");
-		Runner.Step(2);
-		Assert.Equal(shown.name, Assert.Single(levels, l => l.activeSelf).name);
+		for (int kick = 1; kick <= 3; kick++)
+		{
+			kicker.Mykick();
+			Make<My_ballkick>(active: false).Myreset();
+			Runner.Step(2);
+			Assert.Equal(shown.name, Assert.Single(levels, l => l.activeSelf).name);
+		}
+		Assert.Equal(3, SimpleMatchLogic._count);
 	}
 }
