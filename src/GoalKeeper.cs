@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The keeper's dive: CalculateJump takes where the ball in play is (on the AI's turn,
-/// SimpleMatchLogic's), and the keeper moves toward that point across the goal over the next frames.
+/// The keeper's dive: CalculateJump takes where the ball in play is (on the AI's turn, in a scene
+/// that holds SimpleMatchLogic, its ball), and the keeper moves toward that point across the goal over the next frames.
 /// </summary>
 public class GoalKeeper : MonoBehaviour {
 
@@ -18,7 +18,8 @@ public class GoalKeeper : MonoBehaviour {
 
 	public void CalculateJump()
 	{
-		Transform ball = Second_cam.Secondcam ? GameObject.Find("SimpleMatchLogic").GetComponent<SimpleMatchLogic>().ball.transform : this.ball;
+		GameObject match = Second_cam.Secondcam ? GameObject.Find("SimpleMatchLogic") : null;
+		Transform ball = match != null ? match.GetComponent<SimpleMatchLogic>().ball.transform : this.ball;
 		jumpTarget = new Vector3(ball.position.x, Mathf.Max(ball.position.y, initial_Position.y), transform.position.z);
 		jumping = true;
 	}

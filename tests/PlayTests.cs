@@ -42,6 +42,7 @@ public class PlayTests : GameTest
 		{
 			ball = Box("Ball", new Vector3(2, 1, 0), body: true, tag: "Ball");
 			keeper = Keeper(ball.transform);
+			Second_cam.Secondcam = true; // left set by a match; this scene has no SimpleMatchLogic
 			keeper.GetComponent<MyKeeperJump>().target = ball.transform;
 			Box("alertCube", new Vector3(0, 1, 8), trigger: true).AddComponent<AlertCube>().playerkeeper = keeper;
 			Box("normalcube", new Vector3(0, 1, 10), trigger: true).AddComponent<AlertCube>().playerkeeper = keeper;
@@ -56,6 +57,7 @@ public class PlayTests : GameTest
 		Assert.Null(keeper.GetComponent<MyKeeperJump>());
 		Runner.Run(1);
 		Assert.Equal(new Vector3(-0.4f, 1.4f, 11), keeper.transform.position);
+		Assert.DoesNotContain(Runner.Log, l => l.Contains("Exception"));
 	}
 
 	[Fact]
