@@ -84,6 +84,8 @@ public class AdInitialization : MonoBehaviour {
 	}
 	public void func6()
 	{
-		Admob.Instance().removeNativeBanner ("defaultNativeBanner");
+		Admob.Instance().removeNativeBanner ("Native1");
+		Admob.Instance().removeNativeBanner ("Native2");
+		Admob.Instance().removeNativeBanner ("Native3");
 	}
 }

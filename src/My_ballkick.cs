@@ -17,7 +17,7 @@ public class My_ballkick : MonoBehaviour
 	{
 		if (_instance == null)
 			{
-				_instance = new My_ballkick ();
+				_instance = FindObjectOfType (typeof(My_ballkick)) as My_ballkick;
 			}
 		return _instance;
 	}

@@ -36,8 +36,11 @@ public class PauseScript : MonoBehaviour
 	
 	public void Showpanels()
 	{
-		Admob.Instance().removeBanner("large");
-		Admob.Instance().showBannerRelative(AdSize.Banner, AdPosition.TOP_LEFT, 0, "small");
+		if (PlayerPrefs.GetInt("ADSUNLOCK") == 0)
+		{
+			Admob.Instance().removeBanner("large");
+			Admob.Instance().showBannerRelative(AdSize.Banner, AdPosition.TOP_LEFT, 0, "small");
+		}
 		if(loadingads)
 		{
 			// Zero scale hides the loading overlay while keeping it active for the next pause.
@@ -106,6 +109,10 @@ public class PauseScript : MonoBehaviour
 			if (!paused)
 			{
 				CancelInvoke("Showpanels");
+				if(loadingads)
+				{
+					loadingads.transform.localScale = new Vector3(0, 0, 0);
+				}
 				Time.timeScale = 1;
 				if (PlayerPrefs.GetInt("ADSUNLOCK") == 0)
 				{

@@ -343,13 +343,13 @@ public class SelectTeamManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Moves to the next opponent and stage, saving the opponent under "Visit" before the shield
-	/// and stage UI refresh.
+	/// Moves to the next opponent and stage, up to the last team, saving the opponent under "Visit"
+	/// before the shield and stage UI refresh.
 	/// </summary>
 	public void MyDown()
 	{
 		MonoBehaviour.print("down called");
-		if (SelectTeamManager.myIndex < this.shieldSprites.Length)
+		if (SelectTeamManager.myIndex < this.shieldSprites.Length - 1)
 		{
 			SelectTeamManager.myIndex++;
 			PlayerPrefs.SetString("Visit", this.shieldSprites[SelectTeamManager.myIndex]);

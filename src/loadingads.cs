@@ -38,11 +38,14 @@ public class loadingads : MonoBehaviour
 	IEnumerator gotogame()
 	{
 		yield return new WaitForSeconds(2.8f);
-		Admob.Instance().removeBanner("large");
-		Admob.Instance().showBannerRelative(AdSize.Banner, AdPosition.TOP_LEFT, 0, "small");
-		Admob.Instance().initAdmob("YOUR_ADMOB_BANNER_ID", "YOUR_ADMOB_INTERSTITIAL_ID");
+		if (PlayerPrefs.GetInt("ADSUNLOCK")==0)
+		{
+			Admob.Instance().removeBanner("large");
+			Admob.Instance().showBannerRelative(AdSize.Banner, AdPosition.TOP_LEFT, 0, "small");
+			Admob.Instance().initAdmob("YOUR_ADMOB_BANNER_ID", "YOUR_ADMOB_INTERSTITIAL_ID");
+		}
 		yield return new WaitForSeconds(1f);
-		// Runs 3.8 seconds after Start, once the banners are swapped; sound turns on only after
+		// Runs 3.8 seconds after Start, once any banners are swapped; sound turns on only after
 		// this object hides.
 		gameObject.SetActive(false);
 		sound.SetActive(true);

@@ -21,6 +21,7 @@ public class MatchTests : GameTest
 		Vector3 camera = Camera.main.transform.position;
 		s.kicker.GetComponent<Panelty_kick>().Mykick();
 		Assert.True(Logged("sound Shoot"));
+		Assert.Same(s.ball.GetComponent<My_ballkick>(), My_ballkick.Instance());
 		Assert.True(s.keeper.GetComponent<Animator>().GetBool("left"));
 		Runner.Run(1);
 		Assert.True(Vector3.Distance(s.ball.transform.position, s.aim.transform.position) < 0.01f);

@@ -68,7 +68,7 @@ public class MenuTests : GameTest
 		ads.func5();
 		Assert.Equal(4, Admob.Instance().banners.Count);
 		ads.func6();
-		Assert.True(Logged("admob removeNativeBanner defaultNativeBanner"));
+		Assert.Equal(new[] { "defaultBanner" }, Admob.Instance().banners);
 		Runner.Reset();
 		PlayerPrefs.SetInt("ADSUNLOCK", 1);
 		Make<AdInitialization>();
@@ -81,6 +81,7 @@ public class MenuTests : GameTest
 	public void J4_LoadingScreenHidesAfterItsWaitAndTurnsTheSoundOn()
 	{
 		Time.timeScale = 0;
+		PlayerPrefs.SetInt("ADSUNLOCK", 1);
 		GameObject sound = Obj("sound", false);
 		loadingads loading = Make<loadingads>(l => l.sound = sound);
 		Runner.Step();
@@ -90,6 +91,7 @@ public class MenuTests : GameTest
 		Runner.Run(0.2f);
 		Assert.False(loading.gameObject.activeSelf);
 		Assert.True(sound.activeSelf);
+		Assert.DoesNotContain(Runner.Log, l => l.StartsWith("admob"));
 	}
 
 	[Fact]

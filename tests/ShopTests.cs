@@ -80,7 +80,7 @@ public class ShopTests : GameTest
 	[Fact]
 	public void J17_PauseStopsTimeAfterTwoSecondsAndResumes()
 	{
-		GameObject panel = Obj("panel", false);
+		GameObject panel = Obj("panel", false), loading = Obj("loadingads");
 		PauseScript pause = Make<PauseScript>(p => p.pausemenu = panel);
 		Runner.Step();
 		pause.pause();
@@ -89,6 +89,7 @@ public class ShopTests : GameTest
 		pause.pause();
 		Runner.Run(2);
 		Assert.False(panel.activeSelf);
+		Assert.Equal(Vector3.zero, loading.transform.localScale);
 		Assert.Equal(1, AudioListener.volume);
 		pause.pause();
 		Runner.Run(2.1f);
@@ -131,6 +132,8 @@ public class ShopTests : GameTest
 		PlayerPrefs.SetInt("ADSUNLOCK", 1);
 		Runner.Log.Clear();
 		Break();
+		pause.pause();
+		Runner.Run(2.1f);
 		Assert.Empty(Runner.Log);
 	}
 }

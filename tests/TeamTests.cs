@@ -112,6 +112,9 @@ public class TeamTests : GameTest
 			Assert.Equal(kits[i], PlayerPrefs.GetInt("OppoKit"));
 			Assert.Equal(i >= 2, congrats.activeSelf);
 		}
+		m.MyDown();
+		m.MyDown();
+		Assert.Equal(5, SelectTeamManager.myIndex);
 		Make<buttonmanager1>().loadscene("Football_Match");
 		Assert.Equal(2, SelectTeamManager.myIndex);
 	}
