@@ -19,14 +19,16 @@ public class ForceTimeScale : MonoBehaviour {
 	}
 	IEnumerator Wait()
 	{
-		// Counter rises on every Start. Even counts try AdMob, odd counts Unity Ads; first run
-		// goes 1 to 2, so AdMob.
+		// Counter rises on every Start. While ads are locked, even counts try AdMob, odd counts
+		// Unity Ads; first run goes 1 to 2, so AdMob.
 		PlayerPrefs.SetInt ("flickshotAds", PlayerPrefs.GetInt ("flickshotAds", 0)+1);
 
 	
 		LoadingWait.SetActive (true);
 		// Realtime waits keep this 4 s window independent of timeScale.
 		yield return new WaitForSecondsRealtime (2f);
+		if (PlayerPrefs.GetInt("ADSUNLOCK")==0)
+		{
 		if( PlayerPrefs.GetInt ("flickshotAds", 0) %2==0)
 		{
 			if(Admob.Instance ().isInterstitialReady())
@@ -41,6 +43,7 @@ public class ForceTimeScale : MonoBehaviour {
 		{
 			Advertisement.Show();
 			
+		}
 		}
 		
 		yield return new WaitForSecondsRealtime (2f);

@@ -118,6 +118,11 @@ public class MenuTests : GameTest
 		Runner.Run(4.1f);
 		Assert.Equal(3, PlayerPrefs.GetInt("flickshotAds"));
 		Assert.True(Logged("unityads show"));
+		PlayerPrefs.SetInt("ADSUNLOCK", 1);
+		Runner.Log.Clear();
+		Make<ForceTimeScale>(f => f.LoadingWait = wait);
+		Runner.Run(4.1f);
+		Assert.DoesNotContain(Runner.Log, l => l.StartsWith("admob") || l.StartsWith("unityads"));
 	}
 
 	[Fact]
