@@ -93,7 +93,7 @@ public class SelectTeamManager : MonoBehaviour
 	private void Start()
 	{
 		SelectTeamManager.Instance = this;
-		this.escudo = base.GetComponent<Image>();
+		this.escudo = GetComponent<Image>();
 		// In "7.SimpleMatchLogic" the stored selection and kit are left as they are.
 		if (Application.loadedLevelName != "7.SimpleMatchLogic")
 		{
@@ -123,10 +123,8 @@ public class SelectTeamManager : MonoBehaviour
 		{
 			this.index = 0;
 		}
-		Sprite[] array = this.shields;
-		for (int i = 0; i < array.Length; i++)
+		foreach (Sprite sprite in this.shields)
 		{
-			Sprite sprite = array[i];
 			if (sprite.name == this.shieldSprites[this.index])
 			{
 				this.escudo.sprite = sprite;
@@ -135,8 +133,7 @@ public class SelectTeamManager : MonoBehaviour
 			// S keeps its previous value until the matching sprite is reached. PlayerKit numbering
 			// (France 0, England 1, Brazil 2, Argentina 3, Italy 4, Germany 5) differs from
 			// shieldSprites order.
-			string s = this.S;
-			switch (s)
+			switch (this.S)
 			{
 			case "France":
 				if (this.Shirt)
@@ -208,12 +205,11 @@ public class SelectTeamManager : MonoBehaviour
 		if (Application.loadedLevelName == "Football_Match")
 		{
 			PlayerPrefs.SetString("Visit", this.shieldSprites[SelectTeamManager.myIndex]);
-			base.gameObject.GetComponent<Image>().sprite = this.shields[SelectTeamManager.myIndex];
+			gameObject.GetComponent<Image>().sprite = this.shields[SelectTeamManager.myIndex];
 			this.checkLEvel();
 		}
 		// Needs an Image with a sprite assigned, or this throws each frame.
-		string name = base.gameObject.GetComponent<Image>().sprite.name;
-		switch (name)
+		switch (gameObject.GetComponent<Image>().sprite.name)
 		{
 		case "France":
 			if (this.Shirt)
@@ -279,7 +275,6 @@ public class SelectTeamManager : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		this.MyDown();
-		yield break;
 	}
 
 	private void OnEnable()
@@ -292,8 +287,7 @@ public class SelectTeamManager : MonoBehaviour
 	/// </summary>
 	public void checkLEvel()
 	{
-		int myIndex = SelectTeamManager.myIndex;
-		switch (myIndex)
+		switch (SelectTeamManager.myIndex)
 		{
 		case 1:
 			Debug.LogError("Group Stage 1");
@@ -317,7 +311,7 @@ public class SelectTeamManager : MonoBehaviour
 		case 3:
 			Debug.LogError("Final");
 			this.Matchname.text = "Final";
-			Debug.LogError("SelectTeamManager Final  " + base.gameObject.name);
+			Debug.LogError("SelectTeamManager Final  " + gameObject.name);
 			// Final_Shields and CongratsMsg are not null-checked, so both must be assigned for
 			// stage 3.
 			this.Final_Shields.SetActive(true);
@@ -348,7 +342,7 @@ public class SelectTeamManager : MonoBehaviour
 	/// </summary>
 	public void MyDown()
 	{
-		MonoBehaviour.print("down called");
+		print("down called");
 		if (SelectTeamManager.myIndex < this.shieldSprites.Length - 1)
 		{
 			SelectTeamManager.myIndex++;
@@ -358,10 +352,8 @@ public class SelectTeamManager : MonoBehaviour
 		{
 			SelectTeamManager.myIndex = 1;
 		}
-		Sprite[] array = this.shields;
-		for (int i = 0; i < array.Length; i++)
+		foreach (Sprite sprite in this.shields)
 		{
-			Sprite sprite = array[i];
 			if (sprite.name == this.shieldSprites[SelectTeamManager.myIndex])
 			{
 				this.escudo.sprite = sprite;
@@ -409,32 +401,29 @@ public class SelectTeamManager : MonoBehaviour
 		XmlDocument xmlDocument = new XmlDocument();
 		xmlDocument.XmlResolver = null;
 		xmlDocument.Load(new StringReader(textAsset.text));
-		XmlNodeList childNodes = xmlDocument.ChildNodes[1].SelectSingleNode("players").ChildNodes;
-		int num = 0;
-		XmlNodeList childNodes2 = xmlDocument.ChildNodes[1].SelectSingleNode("colors").ChildNodes;
-		foreach (XmlNode node in childNodes2)
+		XmlNodeList players = xmlDocument.ChildNodes[1].SelectSingleNode("players").ChildNodes;
+		int colorIndex = 0;
+		XmlNodeList colors = xmlDocument.ChildNodes[1].SelectSingleNode("colors").ChildNodes;
+		foreach (XmlNode node in colors)
 		{
 			float r = float.Parse(node.Attributes["red"].Value);
 			float g = float.Parse(node.Attributes["green"].Value);
 			float b = float.Parse(node.Attributes["blue"].Value);
 			// Values are 0–255 and are scaled to 0–1, e.g. red 128 becomes about 0.502.
-			this.colorsTeam[num] = new Color(r / 255f, g / 255f, b / 255f);
-			num++;
+			this.colorsTeam[colorIndex] = new Color(r / 255f, g / 255f, b / 255f);
+			colorIndex++;
 		}
-		foreach (XmlNode player in childNodes)
+		foreach (XmlNode player in players)
 		{
 			if (this.meshPlayer)
 			{
-				int num2 = 0;
 				// Reading materials gives this renderer its own instances; material i gets colour
 				// i. The pass repeats once per player node with the same result.
 				Material[] materials = this.meshPlayer.materials;
 				for (int i = 0; i < materials.Length; i++)
 				{
-					Material material = materials[i];
-					material.SetColor("_Color", this.colorsTeam[num2]);
-					material.SetColor("_UnlitColor", this.colorsTeam[num2]);
-					num2++;
+					materials[i].SetColor("_Color", this.colorsTeam[i]);
+					materials[i].SetColor("_UnlitColor", this.colorsTeam[i]);
 				}
 			}
 		}

@@ -55,7 +55,7 @@ public class tounamentstartAi : MonoBehaviour
 
 	private void Start()
 	{
-		this.escudo = base.GetComponent<Image>();
+		this.escudo = GetComponent<Image>();
 		// The flag keeps the same opponent across scene reloads until it is cleared elsewhere.
 		// Range(1, 5) gives 1 to 4.
 		if (!mainmenuscript.firstTime)
@@ -77,10 +77,8 @@ public class tounamentstartAi : MonoBehaviour
 	/// </summary>
 	private void IndexChanged()
 	{
-		Sprite[] array = this.shields;
-		for (int i = 0; i < array.Length; i++)
+		foreach (Sprite sprite in this.shields)
 		{
-			Sprite sprite = array[i];
 			// Logged once per sprite in shields.
 			Debug.LogError("  Indexx  " + this.shieldSprites[mainmenuscript.tournamentAi]);
 			if (sprite.name == this.shieldSprites[mainmenuscript.tournamentAi])
@@ -88,8 +86,7 @@ public class tounamentstartAi : MonoBehaviour
 				this.escudo.sprite = sprite;
 				this.S = sprite.name;
 			}
-			string s = this.S;
-			switch (s)
+			switch (this.S)
 			{
 			case "France":
 				if (this.Shirt)
@@ -157,29 +154,26 @@ public class tounamentstartAi : MonoBehaviour
 		XmlDocument xmlDocument = new XmlDocument();
 		xmlDocument.XmlResolver = null;
 		xmlDocument.Load(new StringReader(textAsset.text));
-		XmlNodeList childNodes = xmlDocument.ChildNodes[1].SelectSingleNode("players").ChildNodes;
-		int num = 0;
-		XmlNodeList childNodes2 = xmlDocument.ChildNodes[1].SelectSingleNode("colors").ChildNodes;
-		foreach (XmlNode node in childNodes2)
+		XmlNodeList players = xmlDocument.ChildNodes[1].SelectSingleNode("players").ChildNodes;
+		int colorIndex = 0;
+		XmlNodeList colors = xmlDocument.ChildNodes[1].SelectSingleNode("colors").ChildNodes;
+		foreach (XmlNode node in colors)
 		{
 			float r = float.Parse(node.Attributes["red"].Value);
 			float g = float.Parse(node.Attributes["green"].Value);
 			float b = float.Parse(node.Attributes["blue"].Value);
-			this.colorsTeam[num] = new Color(r / 255f, g / 255f, b / 255f);
-			num++;
+			this.colorsTeam[colorIndex] = new Color(r / 255f, g / 255f, b / 255f);
+			colorIndex++;
 		}
-		foreach (XmlNode player in childNodes)
+		foreach (XmlNode player in players)
 		{
 			if (this.meshPlayer)
 			{
-				int num2 = 0;
 				Material[] materials = this.meshPlayer.materials;
 				for (int i = 0; i < materials.Length; i++)
 				{
-					Material material = materials[i];
-					material.SetColor("_Color", this.colorsTeam[num2]);
-					material.SetColor("_UnlitColor", this.colorsTeam[num2]);
-					num2++;
+					materials[i].SetColor("_Color", this.colorsTeam[i]);
+					materials[i].SetColor("_UnlitColor", this.colorsTeam[i]);
 				}
 			}
 		}
