@@ -14,6 +14,6 @@ public class Shadow : MonoBehaviour
 	/// </summary>
 	private void LateUpdate()
 	{
-		base.transform.rotation = Quaternion.Euler(new Vector3(-90f, 0f, 0f));
+		transform.rotation = Quaternion.Euler(new Vector3(-90f, 0f, 0f));
 	}
 }

@@ -23,24 +23,23 @@ public class ShootTest : MonoBehaviour
 
 	private void Start()
 	{
-		base.StartCoroutine(this.FlowShoot());
+		StartCoroutine(this.FlowShoot());
 	}
 
 	private IEnumerator FlowShoot()
 	{
 		Time.timeScale = 1f;
 		this.player.GetComponent<Animation>().Play("rest");
-		Vector3 directionShoot;
 		this.Ball.GetComponent<Rigidbody>().velocity = Vector3.zero;
 		this.Ball.GetComponent<Rigidbody>().Sleep();
-		this.Ball.transform.position = base.transform.position;
+		this.Ball.transform.position = transform.position;
 		if (this.random)
 		{
 			// Random aim error of ±0.3 sideways and 0 to 0.4 upward, added to the unit direction
 			// before scaling.
 			this.offset = new Vector3(UnityEngine.Random.Range(-0.3f, 0.3f), UnityEngine.Random.Range(0f, 0.4f), 0f);
 		}
-		directionShoot = (this.positionTarget.position - base.transform.position).normalized;
+		Vector3 directionShoot = (this.positionTarget.position - transform.position).normalized;
 		this.Ball.owner = null;
 		yield return new WaitForSeconds(2f);
 		this.player.GetComponent<Animation>().Play("shoot");
@@ -54,8 +53,7 @@ public class ShootTest : MonoBehaviour
 		yield return new WaitForSeconds(4f);
 		this.Ball.GetComponent<Rigidbody>().isKinematic = false;
 		// Each pass starts a fresh coroutine before ending itself.
-		base.StartCoroutine(this.FlowShoot());
-		yield break;
+		StartCoroutine(this.FlowShoot());
 	}
 
 	private void Update()

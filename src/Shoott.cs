@@ -11,7 +11,7 @@ public class Shoott : MonoBehaviour
 
 	private void Awake()
 	{
-		this.myGUITexture = base.GetComponent<GUITexture>();
+		this.myGUITexture = GetComponent<GUITexture>();
 	}
 
 	private void Start()
@@ -25,14 +25,10 @@ public class Shoott : MonoBehaviour
 	/// </summary>
 	private void ResizeGUI()
 	{
-		float num = this.myGUITexture.pixelInset.width;
-		float num2 = this.myGUITexture.pixelInset.x;
-		float num3 = base.GetComponent<GUITexture>().pixelInset.y;
-		float num4 = num / 800f;
-		float num5 = num4 * (float)Screen.width;
-		float x = num2 / 800f * (float)Screen.width;
-		float y = num3 / 600f * (float)Screen.height;
-		this.myGUITexture.pixelInset = new Rect(x, y, num5, num5);
+		float width = this.myGUITexture.pixelInset.width / 800f * Screen.width;
+		float x = this.myGUITexture.pixelInset.x / 800f * Screen.width;
+		float y = this.myGUITexture.pixelInset.y / 600f * Screen.height;
+		this.myGUITexture.pixelInset = new Rect(x, y, width, width);
 	}
 
 	private void LateUpdate()

@@ -15,7 +15,7 @@ public class SpringCollider : MonoBehaviour
 		if (coll.gameObject.tag == "Ball")
 		{
 			// Impulse of 25 opposite this object's forward, only for objects tagged "Ball".
-			coll.rigidbody.AddForce(base.transform.forward * -25f, ForceMode.Impulse);
+			coll.rigidbody.AddForce(transform.forward * -25f, ForceMode.Impulse);
 		}
 	}
 }
