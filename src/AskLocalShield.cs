@@ -8,16 +8,16 @@ public class AskLocalShield : MonoBehaviour
     void Start()
     {
         // Reads the saved home team name, matched against sprite names below.
-        string temp = PlayerPrefs.GetString("Local");
+        string localTeam = PlayerPrefs.GetString("Local");
 
-        if (temp == string.Empty) temp = "Argentina";
+        if (localTeam == string.Empty) localTeam = "Argentina";
         else
         {
             // Every slot must hold a sprite, since its name is read; if names repeat, the last
             // match wins.
             foreach (Sprite escudos in shields)
             {
-                if (escudos.name == temp)
+                if (escudos.name == localTeam)
                 {
                     GetComponent<Image>().sprite = escudos;
                 }

@@ -35,18 +35,18 @@ public class AskVisitShield : MonoBehaviour {
       }
         
         
-	StartCoroutine(test ());
+	StartCoroutine(FollowVisitTeam());
   }
 
-IEnumerator test()
+IEnumerator FollowVisitTeam()
 {
 	// Runs for the object's lifetime, rereading the prefs every second so the flag follows a
 	// changed selection.
 	while (true) {
 
-			string teamLocal = PlayerPrefs.GetString("Visit");
-			if (teamLocal == string.Empty)
-				teamLocal = "Brazil";
+			string visitTeam = PlayerPrefs.GetString("Visit");
+			if (visitTeam == string.Empty)
+				visitTeam = "Brazil";
 			else if(PlayerPrefs.GetInt("DummyLocal",0) == 2)
 			{
 				// With DummyLocal at 2, the stored index picks the sprite, but only when some
@@ -54,7 +54,7 @@ IEnumerator test()
 				index = PlayerPrefs.GetInt("DummyFlagIndex",0);
 				foreach(Sprite s in shields)
 				{
-					if(s.name==teamLocal)
+					if(s.name==visitTeam)
 					{
 						imgComponent.sprite = shields[index];
 					}
@@ -64,7 +64,7 @@ IEnumerator test()
 				{
 				foreach(Sprite s in shields)
 				{
-					if(s.name==teamLocal)
+					if(s.name==visitTeam)
 					{
 						// With no matching name, the previous sprite stays.
 						imgComponent.sprite = s;

@@ -9,7 +9,7 @@ public class EnableOther_Object : MonoBehaviour {
 	public AudioSource mSource;
 	public AudioClip mClip;
 	void Start () {
-		StartCoroutine(Chlao());
+		StartCoroutine(EnableAfterDelay());
 	}
 
 	// Update is called once per frame
@@ -19,7 +19,7 @@ public class EnableOther_Object : MonoBehaviour {
 	/// <summary>
 	/// Activates G T seconds after Start; an unassigned G is skipped.
 	/// </summary>
-	IEnumerator Chlao(){
+	IEnumerator EnableAfterDelay(){
 	yield return new WaitForSeconds(T);
 	if (G) {
 				G.SetActive (true);

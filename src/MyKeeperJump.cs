@@ -25,12 +25,10 @@ public class MyKeeperJump : MonoBehaviour {
 			 oldPos=transform.position;
 			 Vector3 newPosition=new Vector3(target.position.x*1.2f,target.position.y,target.position.z);
 			 
-			 float t5= Mathf.Lerp(oldPos.x,newPosition.x, rate);
-             float t6 = Mathf.Lerp(oldPos.y,newPosition.y,rate);
-             float t7 = Mathf.Lerp(oldPos.z,newPosition.z,rate);
+			 float x = Mathf.Lerp(oldPos.x,newPosition.x, rate);
              
 
-			 transform.position = new Vector3(t5,transform.position.y,transform.position.z);
+			 transform.position = new Vector3(x,transform.position.y,transform.position.z);
 			 t=Vector3.Distance(transform.position,target.position);
 			 if(t<=1)
 			 {

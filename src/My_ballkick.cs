@@ -59,17 +59,17 @@ public class My_ballkick : MonoBehaviour
 			GameObject camMng=  GameObject.Find("CameraManager");
 			camMng.GetComponent<CameraManager> ().MoveCameraWhenShoot ();
 
-    		float T = Mathf.Lerp(this.transform.eulerAngles.x, football.eulerAngles.x, 1.001f);
-			 float Z = Mathf.Lerp(this.transform.eulerAngles.y, football.eulerAngles.y, 1.001f);
-			 float Y = Mathf.Lerp(transform.eulerAngles.z, football.eulerAngles.z, 1.001f);
-			transform.eulerAngles = new Vector3(T, Z, Y);
+    		float angleX = Mathf.Lerp(this.transform.eulerAngles.x, football.eulerAngles.x, 1.001f);
+			 float angleY = Mathf.Lerp(this.transform.eulerAngles.y, football.eulerAngles.y, 1.001f);
+			 float angleZ = Mathf.Lerp(transform.eulerAngles.z, football.eulerAngles.z, 1.001f);
+			transform.eulerAngles = new Vector3(angleX, angleY, angleZ);
 
 		 oldPos =transform.position;
          Vector3 newPosition = new Vector3(football.position.x, football.position.y, football.position.z);
-         float t = Mathf.Lerp(oldPos.x, newPosition.x, factor);
-		 float t2 = Mathf.Lerp(oldPos.y, newPosition.y,factor);
-		 float t3 = Mathf.Lerp(oldPos.z, newPosition.z, factor);
-         transform.position = new Vector3(t, t2, t3);
+         float x = Mathf.Lerp(oldPos.x, newPosition.x, factor);
+		 float y = Mathf.Lerp(oldPos.y, newPosition.y,factor);
+		 float z = Mathf.Lerp(oldPos.z, newPosition.z, factor);
+         transform.position = new Vector3(x, y, z);
 		}
 
 	}

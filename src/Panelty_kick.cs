@@ -31,7 +31,7 @@ public class Panelty_kick : MonoBehaviour
 
 	}
 
-	IEnumerator KickDElay()
+	IEnumerator KickDelay()
 	{  
       
 	  yield return  new WaitForSeconds(Random.Range(2,4));
@@ -54,7 +54,7 @@ public class Panelty_kick : MonoBehaviour
 	{
          if(gameObject.name=="AI_shot")
          {
-             StartCoroutine(KickDElay()); 
+             StartCoroutine(KickDelay()); 
          }
 	}
 

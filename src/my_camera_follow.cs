@@ -23,19 +23,19 @@ public class my_camera_follow : MonoBehaviour {
 	{
 
            if (!corner) {
-               float t = Mathf.Lerp (this.transform.eulerAngles.x,xCamera, rate);
-               float t2 = Mathf.Lerp (this.transform.eulerAngles.y, 90, rate);
+               float angleX = Mathf.Lerp (this.transform.eulerAngles.x,xCamera, rate);
+               float angleY = Mathf.Lerp (this.transform.eulerAngles.y, 90, rate);
 
-               float t3 = Mathf.Lerp (this.transform.eulerAngles.z, 0, rate);
-               transform.eulerAngles = new Vector3 (t, t2, t3);
+               float angleZ = Mathf.Lerp (this.transform.eulerAngles.z, 0, rate);
+               transform.eulerAngles = new Vector3 (angleX, angleY, angleZ);
 
                oldPos = transform.position;
                Vector3 newPosition = new Vector3 (target.position.x - 18, YCamera, target.position.z);
 
-               float t5 = Mathf.Lerp (oldPos.x, newPosition.x, rate);
-               float t6 = Mathf.Lerp (oldPos.y, newPosition.y, rate);
-               float t7 = Mathf.Lerp (oldPos.z, newPosition.z, rate);
-               transform.position = new Vector3 (t5, t6, t7);
+               float x = Mathf.Lerp (oldPos.x, newPosition.x, rate);
+               float y = Mathf.Lerp (oldPos.y, newPosition.y, rate);
+               float z = Mathf.Lerp (oldPos.z, newPosition.z, rate);
+               transform.position = new Vector3 (x, y, z);
 		}
 		else
 		{
@@ -46,10 +46,10 @@ public class my_camera_follow : MonoBehaviour {
 			 oldPos=transform.position;
 			 Vector3 newPosition=new Vector3(target.position.x-18,YCamera,transform.position.z);
 
-            float t5= Mathf.Lerp(oldPos.x,newPosition.x, rate);
-            float t6 = Mathf.Lerp(oldPos.y,newPosition.y,rate);
-            float t7 = Mathf.Lerp(oldPos.z,newPosition.z,rate);
-            transform.position = new Vector3(t5,t6,t7);
+            float x = Mathf.Lerp(oldPos.x,newPosition.x, rate);
+            float y = Mathf.Lerp(oldPos.y,newPosition.y,rate);
+            float z = Mathf.Lerp(oldPos.z,newPosition.z,rate);
+            transform.position = new Vector3(x,y,z);
 		}
  
 	}
